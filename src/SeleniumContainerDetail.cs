@@ -50,16 +50,16 @@ namespace SeleniumContainerDetail
                 return false;
             }
             // アイテムの総数を計算して表示を構築
-            int num = 0;
-            foreach (ItemDrop.ItemData current in m_inventory(___m_inventory))
+            int totalStack = 0;
+            foreach (ItemDrop.ItemData item in m_inventory(___m_inventory))
             {
-                num += current.m_stack;
+                totalStack += item.m_stack;
             }
             string text;
             if (___m_inventory.NrOfItems() != 0)
             {
                 // アイテムがある場合は「名前 Slot:NrOfItems(総数)」で表示
-                text = ___m_name + " Slot:" + ___m_inventory.NrOfItems().ToString() + "(" + num.ToString() + ")";
+                text = ___m_name + " Slot:" + ___m_inventory.NrOfItems().ToString() + "(" + totalStack.ToString() + ")";
             }
             else
             {
