@@ -2,7 +2,6 @@ using BepInEx;
 using BepInEx.Configuration;
 using BepInEx.Logging;
 using HarmonyLib;
-using System;
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -59,7 +58,7 @@ namespace SeleniumContainerDetail
             if (___m_inventory.NrOfItems() != 0)
             {
                 // アイテムがある場合は「名前 Slot:NrOfItems(総数)」で表示
-                text = ___m_name + " Slot:" + ___m_inventory.NrOfItems().ToString() + "(" + totalStack.ToString() + ")";
+                text = ___m_name + " Slot:" + ___m_inventory.NrOfItems() + "(" + totalStack + ")";
             }
             else
             {
